@@ -17,7 +17,7 @@ public class GravityChanger : MonoBehaviour {
 		z = transform.rotation.eulerAngles.z;	
 
 		if(component_enabled){
-		if(z < 315 && z >= 270) {
+		if(z < 315 && z >= 225) {
 			Physics.gravity = new Vector3(-9.81f, 0, 0);
 			state = 1;
 		}
@@ -29,7 +29,7 @@ public class GravityChanger : MonoBehaviour {
 			Physics.gravity = new Vector3(9.81f, 0, 0);
 			state = 3;
 		}
-		else if(z < 45 || z > 315) {
+		else if(z < 45 || z >= 315) {
 			Physics.gravity = new Vector3(0, -9.81f, 0);
 			state = 0;
 		}
