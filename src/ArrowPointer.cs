@@ -16,9 +16,9 @@ public class ArrowPointer : MonoBehaviour {
 		rh = Input.GetAxis("R_Horizontal");
 		rv = Input.GetAxis("R_Vertical");
 		
-		// Once either right-stick axis passes 0.1, the controller flag latches true; nothing here
+		// Once either right-stick axis passes 0.1 either way, the controller flag latches true; nothing here
 		// ever clears it.
-		if (rh > 0.1f || rv > 0.1f)
+		if (System.Math.Abs(rh) > 0.1f || System.Math.Abs(rv) > 0.1f)
 			usingController = true;
 		
 		if (!usingController)
