@@ -18,6 +18,6 @@ public class JumpPad : MonoBehaviour {
     public void OnTriggerEnter(Collider other)
     {
         if (other.tag == "Player")
-             other.rigidbody.AddForce(Physics.gravity.normalized*-1*(float)JUMP_FACTOR);
+             other.rigidbody.AddForce(Physics.gravity.normalized*-1*JUMP_FACTOR);
     }
 }
